@@ -21,9 +21,14 @@ public class HeliMove : MonoBehaviour {
 		// Point.
 		transform.position = Vector3.MoveTowards (transform.position, Point.transform.position, 
 		                                          Time.deltaTime * 3.5f);
+		timer -= Time.deltaTime;
 		if (timer <= 0) {
 			Missile.SetActive (true);
 			DialougPanel.SetActive (false);
+		}
+		// The missile gets three seconds before the game goes on to level 1's briefing.
+		if (timer <= -3f) {
+			Application.LoadLevel (16);
 		}
 	}
 }
