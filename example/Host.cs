@@ -102,6 +102,8 @@ public static class Host
 		if (component == null)
 			throw new ArgumentException("no active " + parts[0]);
 		MethodInfo method = component.GetType().GetMethod(parts[1]);
+		if (method == null)
+			throw new ArgumentException("no method " + target);
 		method.Invoke(component, argument == null ? null : new object[] { argument.Value });
 	}
 

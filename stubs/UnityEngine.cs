@@ -280,7 +280,6 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 		}
 
-		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && !destroyed; } }
 
 		internal IEnumerable<Behaviour> Behaviours()
@@ -325,14 +324,10 @@ namespace UnityEngine
 			return (T)AddComponent(typeof(T));
 		}
 
+		/// <summary>An active object of the loaded scene with that tag, or null.</summary>
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
-			return FindGameObjectsWithTag(tag).FirstOrDefault();
-		}
-
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			return Engine.objects.Where(g => g.active && !g.destroyed && g.tag == tag).ToArray();
+			return Engine.objects.FirstOrDefault(g => g.active && !g.destroyed && g.tag == tag);
 		}
 	}
 
@@ -340,7 +335,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } }
 
 		public T GetComponent<T>()
 		{
@@ -461,7 +455,6 @@ namespace UnityEngine
 		public Vector3 localEulerAngles
 		{
 			get { return eulerAngles; }
-			set { eulerAngles = value; }
 		}
 
 		public Quaternion rotation
@@ -685,7 +678,7 @@ namespace UnityEngine
 		readonly string className;
 		readonly List<string> calls = new List<string>();
 
-		public AndroidJavaObject(string className, params object[] args)
+		public AndroidJavaObject(string className)
 		{
 			this.className = className;
 		}
