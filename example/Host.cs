@@ -25,9 +25,8 @@ public static class Host
 	/// <summary>Runs a frame, and one more when it loaded a scene, so that the new scene has started.</summary>
 	static void Settle()
 	{
-		for (int i = 0; i < 10 && Engine.Frame(); i++)
-		{
-		}
+		if (Engine.Frame())
+			Engine.Frame();
 	}
 
 	public static GameObject Find(string name)
