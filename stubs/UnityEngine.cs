@@ -27,7 +27,7 @@ namespace UnityEngine
 		internal static readonly HashSet<string> ads = new HashSet<string>();
 		internal static int loadedLevel;
 		static int pending = -1;
-		static bool building;
+		internal static bool building;
 
 		public static IEnumerable<GameObject> Objects { get { return objects.ToArray(); } }
 
@@ -101,8 +101,6 @@ namespace UnityEngine
 			objects.Remove(g);
 			routines.RemoveAll(r => r.owner.gameObject == g);
 		}
-
-		internal static bool Building { get { return building; } }
 
 		static bool Live(Behaviour b)
 		{
@@ -293,7 +291,7 @@ namespace UnityEngine
 			if (active == value)
 				return;
 			active = value;
-			if (Engine.Building || destroyed)
+			if (Engine.building || destroyed)
 				return;
 			foreach (Behaviour b in Behaviours())
 				if (b.enabled || !b.awoken)
@@ -357,7 +355,7 @@ namespace UnityEngine
 				if (on == value)
 					return;
 				on = value;
-				if (gameObject.active && !gameObject.destroyed && !Engine.Building)
+				if (gameObject.active && !gameObject.destroyed && !Engine.building)
 					Engine.Enabled(this, value);
 			}
 		}
@@ -417,7 +415,7 @@ namespace UnityEngine
 		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
 		{
 			float d = Distance(current, target);
-			if (d <= maxDistanceDelta || d == 0)
+			if (d <= maxDistanceDelta)
 				return target;
 			float k = maxDistanceDelta / d;
 			return new Vector3(current.x + (target.x - current.x) * k, current.y + (target.y - current.y) * k, current.z + (target.z - current.z) * k);
