@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The streak count lives in PlayerPrefs key "d" (0 to 7); "PlayDate" and "time" hold timestamps
-/// saved as DateTime strings.
+/// saved in the round-trip ("o") form, which reads back the same in any culture.
 /// </summary>
 public class DailyBonus : MonoBehaviour {
 	public GameObject bonusPanel;
@@ -27,8 +27,8 @@ public class DailyBonus : MonoBehaviour {
 		// date.
 		if(PlayerPrefs.GetInt("first")!=1)
 		{
-		PlayerPrefs.SetString("PlayDate",DateTime.Now.ToString());
-		PlayerPrefs.SetString("time",DateTime.Now.ToString());
+		PlayerPrefs.SetString("PlayDate",DateTime.Now.ToString("o"));
+		PlayerPrefs.SetString("time",DateTime.Now.ToString("o"));
 		
 		PlayerPrefs.SetInt("d",0);
 		PlayerPrefs.SetInt("first",1);
@@ -99,17 +99,19 @@ public class DailyBonus : MonoBehaviour {
 		DateTime oldDateDate = System.Convert.ToDateTime(oldDate);//here i'm converting the string "oldDate" to date formate
 		DateTime currDate =DateTime.Now; // fetching  the current date
 		TimeSpan difference = currDate.Subtract(oldDateDate);//finding the difference
-		// Hours is the hour component (0 to 23), not total hours.
-		if(hrs-difference.Hours>=0)
+		// The countdown runs mins minutes from "time" and stays at "0 : 0" once it ends.
+		TimeSpan left = TimeSpan.FromMinutes(mins) - difference;
+		if(left < TimeSpan.Zero) { left = TimeSpan.Zero; }
+		if(hrs-difference.TotalHours>=0)
 		{
-			// Minutes and Seconds are components too: 5 min 10 s elapsed shows "25 : 50".
-			time.text=(mins-difference.Minutes).ToString()+" : "+ (secs-difference.Seconds).ToString();
+			// 5 min 10 s elapsed shows "24 : 50".
+			time.text=left.Minutes.ToString()+" : "+ left.Seconds.ToString();
 		}
 		else
 		{
 		}
 
-		if(hrs-difference.Hours<=0)
+		if(hrs-difference.TotalHours<=0)
 		{
 			halfHourPassed= true;
 		}
@@ -130,7 +132,7 @@ public class DailyBonus : MonoBehaviour {
 	{
 			Debug.Log("New Reward!");
 			dayPast=true;
-		string stringDate = Convert.ToString(currDate);
+		string stringDate = currDate.ToString("o");
 		PlayerPrefs.SetString("PlayDate",stringDate);
 		bonusPanel.SetActive(true);
 		// Each reward advances the streak by one; it stays at 7 once reached.
@@ -152,7 +154,7 @@ public class DailyBonus : MonoBehaviour {
 	// Two or more whole days resets the streak and restarts from now.
 	if(difference.Days>1)
 	{
-		PlayerPrefs.SetString("PlayDate",DateTime.Now.ToString());
+		PlayerPrefs.SetString("PlayDate",DateTime.Now.ToString("o"));
 		PlayerPrefs.SetInt("d",0);
 	}	
 	}

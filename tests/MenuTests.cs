@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -208,8 +209,8 @@ public class MenuTests : Play
 		Assert.Equal(3, PlayerPrefs.GetInt("d"));
 		Assert.True(Shown("text[2]"));
 		Assert.False(Shown("text[3]"));
-		// The countdown runs from "time": 6 min 10 s ago shows 24 minutes left.
-		Assert.StartsWith("24 : ", Text("time"));
+		// The countdown runs 30 minutes from "time": 6 min 10 s ago shows 23 minutes left.
+		Assert.StartsWith("23 : ", Text("time"));
 	}
 
 	[Fact]
@@ -224,6 +225,39 @@ public class MenuTests : Play
 		Assert.True(Shown("bonusPanel"));
 		Assert.Equal(7, PlayerPrefs.GetInt("d"));
 		Assert.True(Shown("text[6]"));
+	}
+
+	/// <summary>The countdown runs 30 minutes from "time", stays at zero, and ends after half a day.</summary>
+	[Fact]
+	public void M9_TheCountdownRunsThirtyMinutesAndHalfADayEndsIt()
+	{
+		Open("MainMenu");
+		Assert.Contains(Text("time"), new[] { "30 : 0", "29 : 59" });
+		Saved("first=1", "PlayDate=" + DaysAgo(0), "time=" + DateTime.Now.AddMinutes(-40));
+		Open("MainMenu");
+		Assert.Equal("0 : 0", Text("time"));
+		Assert.False(Object("DailyBonus").GetComponent<DailyBonus>().halfHourPassed);
+		Saved("first=1", "PlayDate=" + DaysAgo(0), "time=" + DateTime.Now.AddHours(-25));
+		Open("MainMenu");
+		Assert.True(Object("DailyBonus").GetComponent<DailyBonus>().halfHourPassed);
+	}
+
+	[Fact]
+	public void M9_TheDatesReadBackAfterTheLanguageChanges()
+	{
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		try
+		{
+			CultureInfo.CurrentCulture = new CultureInfo("en-US");
+			Open("MainMenu");
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			Open("MainMenu");
+			Assert.Contains(Text("time"), new[] { "30 : 0", "29 : 59" });
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
 	}
 
 	[Fact]
