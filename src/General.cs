@@ -224,10 +224,10 @@ public class General : MonoBehaviour
 		{
 			
 			// Needs Destination, so it runs only in scenes where Start found one. Reaching within
-			// 3 units of the exit completes the level.
+			// 3 units of the exit completes the level once the score target has shown it.
 			float dist_returned = Vector3.Distance (Destination.transform.position, Player.transform.position);
 			
-			if (dist_returned <= 3)
+			if (dist_returned <= 3 && Destination.activeInHierarchy)
 			{
 				complete = true;
 			}
@@ -381,7 +381,7 @@ public class General : MonoBehaviour
 			
 			if (timer <= 0)
 			{	
-				Admob.Instance().removeBanner("defaultBanner");
+				if (ad == false) Admob.Instance().removeBanner("defaultBanner");
 				// The networks are tried in order. StartApp is the fallback with no readiness
 				// check. Each branch swaps the bottom banner for a medium rectangle beside the
 				// panel.
@@ -447,7 +447,7 @@ public class General : MonoBehaviour
 			
 			if (timer <= 0)
 			{	
-				Admob.Instance().removeBanner("defaultBanner");
+				if (ad == false) Admob.Instance().removeBanner("defaultBanner");
 				if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) 
 				{
 					if (ad == false)

@@ -44,6 +44,9 @@ public class LevelTests : Play
 	public void G2_EachKillCountsOnceAndTheExitShowsAtTheTargetThenReachingItCompletes()
 	{
 		Open("Level2");
+		Do("move Characters[0] 0 0 60", "wait 0.5");
+		Assert.False(General.complete);
+		Do("move Characters[0] 0 0 0");
 		KillAll(4);
 		Do("health Enemy4 0", "wait 1");
 		Assert.Equal(4, General.score);
@@ -102,7 +105,7 @@ public class LevelTests : Play
 	{
 		EnterLevel(2);
 		KillAll(5);
-		Do("move Characters[0] 0 0 60");
+		Do("wait 0.1", "move Characters[0] 0 0 60");
 		Assert.True(Shown("lvlCompletingImage"));
 		Do("wait 0.2");
 		Assert.InRange(Fill("lvlCompletingImage"), 0.5f, 0.9f);
@@ -111,7 +114,10 @@ public class LevelTests : Play
 		Assert.Equal(1f, Fill("lvlCompletingImage"));
 		Take();
 		Do("wait 0.2");
-		Assert.Contains("ad: unity ads video", Take());
+		string ads = Take();
+		Assert.Contains("ad: unity ads video", ads);
+		// The medium rectangle stays beside the panel.
+		Assert.EndsWith("ad: admob banner defaultBanner shown (MediumRectangle, MIDDLE_LEFT)\n", ads);
 		Assert.True(Shown("CompletePanel"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Level3"));
 		Assert.Equal(250, PlayerPrefs.GetInt("money"));
@@ -128,7 +134,9 @@ public class LevelTests : Play
 		Assert.False(Shown("FailPanel"));
 		Take();
 		Do("wait 0.3");
-		Assert.Contains("ad: heyzap interstitial", Take());
+		string ads = Take();
+		Assert.Contains("ad: heyzap interstitial", ads);
+		Assert.EndsWith("ad: admob banner defaultBanner shown (MediumRectangle, MIDDLE_LEFT)\n", ads);
 		Assert.True(Shown("FailPanel"));
 	}
 
