@@ -65,8 +65,8 @@ public class MainMenu : MonoBehaviour {
 
 	
 	/// <summary>
-	/// Every menu entry resets level page, character page, auto-shoot and volume to their defaults,
-	/// so none of these survive a return to the menu.
+	/// Every menu entry resets level page, character page, auto-shoot, the intro mark and volume to
+	/// their defaults, so none of these survive a return to the menu.
 	/// </summary>
 	void Start()
 	{
@@ -96,6 +96,7 @@ public class MainMenu : MonoBehaviour {
 		charactersInt=1;
 		autoShoot=true;
 		MenuBool=false;
+		noObjectives=false;
 		volume.value=1;
 		Admob.Instance().initAdmob("YOUR_ADMOB_BANNER_ID","YOUR_ADMOB_INTERSTITIAL_ID");
 		Admob.Instance().loadInterstitial();
@@ -786,6 +787,8 @@ void Update()
 			}
 		}
 		ButtonSound.Play();
+		// Leaving the character screen drops level 1's intro mark, so another level gets its briefing.
+		noObjectives=false;
 		CharactersUI.SetActive(false);
 		// The character models are hidden because Update stops toggling them once CharactersUI is
 		// inactive.

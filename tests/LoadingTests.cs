@@ -61,6 +61,22 @@ public class LoadingTests : Play
 		Assert.Equal(0, Application.loadedLevel);
 	}
 
+	/// <summary>Level 1's intro mark goes when the player backs out of its character screen or its weapons.</summary>
+	[Theory]
+	[InlineData("press MainMenu.CharactersBack")]
+	[InlineData("press MainMenu.SelectCharacter;press Weapons_Selection.BackButton")]
+	public void L1_AfterBackingOutOfLevel1AnotherLevelGetsItsBriefing(string backOut)
+	{
+		Saved("Level2=1");
+		Open("MainMenu");
+		Do("press MainMenu.MainPlayButton", "press MainMenu.Level1Button");
+		Do(backOut.Split(';'));
+		Do("press MainMenu.Level2Button", "press MainMenu.SelectCharacter", "press Weapons_Selection.SelectWeaponFunction",
+			"press Weapons_Selection.PlayFinalFunction", "wait 4.1");
+		Assert.Equal(16, Application.loadedLevel);
+		Assert.Equal("Level 02", Text("title"));
+	}
+
 	[Fact]
 	public void L1_ALevelsMainMenuButtonGoesThroughLoadingToTheMenu()
 	{
