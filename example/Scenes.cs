@@ -96,7 +96,8 @@ public static class Scenes
 		Hide(bonus.text);
 		New<Share>("Share");
 		New<DontDestroyOnLoad>("MenuMusic");
-		New<SwipeManager>("CharacterPreview");
+		// The preview model faces the camera, tilted a little.
+		New<SwipeManager>("CharacterPreview").transform.eulerAngles = new Vector3(10, 180, 0);
 	}
 
 	static void Level(int level)

@@ -13,13 +13,14 @@ public class SwipeManager : MonoBehaviour
 
     void Start()
     {
-        yAngle = this.transform.localEulerAngles.y;
-        rotationX = this.transform.localEulerAngles.x;
+        yAngle = rotationY = this.transform.localEulerAngles.x;
+        rotationX = this.transform.localEulerAngles.y;
         swipeDetection = true;
     }
 
     /// <summary>
-    /// Horizontal swipes add to yaw, scaled by time scale so a paused game stops turning.
+    /// Horizontal swipes add to yaw and vertical swipes take from pitch (up looks up), scaled by time
+    /// scale so a paused game stops turning.
     /// </summary>
     void FixedUpdate()
     {
@@ -27,7 +28,9 @@ public class SwipeManager : MonoBehaviour
         {
             rotationX += TouchControlsKit.InputManager.GetAxis("MouseLook", "Horizontal") * Time.timeScale;
         }
+        rotationY -= TouchControlsKit.InputManager.GetAxis("MouseLook", "Vertical") * Time.timeScale;
         if (rotationY < 0) rotationY += 360;
+        if (rotationY > 360) rotationY -= 360;
         // Pitch is applied only within 320 to 360 or up to 20 degrees; otherwise the current pitch
         // is kept.
         if (rotationY >= 0 && rotationY >= 320 && rotationY <= 360 || rotationY <= 360 && rotationY <= 20)

@@ -164,14 +164,20 @@ public class OtherTests : Play
 	}
 
 	[Fact]
-	public void C3_HorizontalSwipesTurnTheCharacterPreview()
+	public void C3_SwipesTurnTheCharacterPreviewFromWhereItStands()
 	{
 		Open("MainMenu");
 		Do("wait 1");
-		Assert.Equal(0f, Object("CharacterPreview").transform.eulerAngles.y);
+		Transform preview = Object("CharacterPreview").transform;
+		Assert.Equal(new Vector3(10, 180, 0), preview.eulerAngles);
 		Do("axis MouseLook Horizontal 2", "wait 1");
-		Assert.InRange(Object("CharacterPreview").transform.eulerAngles.y, 55f, 70f);
+		Assert.InRange(preview.eulerAngles.y, 235f, 250f);
 		Do("axis MouseLook Horizontal -2", "wait 1");
-		Assert.InRange(Object("CharacterPreview").transform.eulerAngles.y, 0f, 5f);
+		Assert.InRange(preview.eulerAngles.y, 180f, 185f);
+		// Up looks up, within 40 degrees up and 20 down, across level both ways.
+		Do("axis MouseLook Horizontal 0", "axis MouseLook Vertical 1", "wait 0.5");
+		Assert.InRange(preview.eulerAngles.x, 354f, 356f);
+		Do("axis MouseLook Vertical -1", "wait 0.5");
+		Assert.InRange(preview.eulerAngles.x, 9f, 11f);
 	}
 }
