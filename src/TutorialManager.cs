@@ -128,7 +128,6 @@ public class TutorialManager : MonoBehaviour {
 
 		if (isGrenade) 
 		{
-			StartCoroutine (Delay());
 			ActivatePanel (finalPanel);
 		}//IF
 	}//DELAY
@@ -148,14 +147,12 @@ public class TutorialManager : MonoBehaviour {
 			} // IF
 			else 
 			{
-				MusicController.Instance.PlayButtonSound ();
 				PlayerPrefs.SetInt ("NextButtonPressed", 1);
 				SceneManager.LoadScene ("MainMenu");
 			}//ELSE
 		}//IF
 		else 
 		{
-			MusicController.Instance.PlayButtonSound ();
 			PlayerPrefs.SetInt ("NextButtonPressed", 1);
 			SceneManager.LoadScene ("MainMenu");
 		}//ELSE

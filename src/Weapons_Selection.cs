@@ -1131,8 +1131,7 @@ ButtonSound.Play();
 	}
 
 	/// <summary>
-	/// Always returns to the handgun panel, while weaponsInt keeps whatever slot was last set. For
-	/// example, slot 3 from assault rifles matches no handgun case until a weapon is tapped.
+	/// Always returns to the handgun panel on its first weapon, as the handgun tab does.
 	/// </summary>
 	public void backToSelection(){
 
@@ -1141,6 +1140,7 @@ ButtonSound.Play();
 		MainPanel.SetActive(true);
 		HandGunsPanel.SetActive(true);
 		SettingsPanel.SetActive(false);
+		DesertEagleFunction();
 
 	}
 	

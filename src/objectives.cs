@@ -21,11 +21,10 @@ public class objectives : MonoBehaviour {
 		if(MainMenu.levelToLoad==1)
 		{
 			title.text="Level 01";
-			// The story text is joined with no spaces, so "support" runs straight into "from".
 			// Briefings whose story ends with "Your Mission :" are followed by the objective
 			// lines.
-			details.text="Our helicoptor was Shot Down near the enemy's Headquaters, Its a miracle that you Survived, Their forces have been increased, Right now there isn't any way to get support" +
-				"from HQ, You are on your Own !!!" +
+			details.text="Our helicoptor was Shot Down near the enemy's Headquaters, Its a miracle that you Survived, Their forces have been increased, Right now there isn't any way to get support " +
+				"from HQ, You are on your Own !!! " +
 					"Your Mission : ";
 
 			obj1.text="1: kill both enemies ";
