@@ -381,7 +381,10 @@ public class General : MonoBehaviour
 			
 			if (timer <= 0)
 			{	
-				if (ad == false) Admob.Instance().removeBanner("defaultBanner");
+				if (ad == false)
+				{
+					Admob.Instance().removeBanner("defaultBanner");
+				}
 				// The networks are tried in order. StartApp is the fallback with no readiness
 				// check. Each branch swaps the bottom banner for a medium rectangle beside the
 				// panel.
@@ -447,7 +450,10 @@ public class General : MonoBehaviour
 			
 			if (timer <= 0)
 			{	
-				if (ad == false) Admob.Instance().removeBanner("defaultBanner");
+				if (ad == false)
+				{
+					Admob.Instance().removeBanner("defaultBanner");
+				}
 				if (PlayerPrefs.GetInt("ADSUNLOCK") != 1) 
 				{
 					if (ad == false)
