@@ -22,8 +22,6 @@ public class Loading : MonoBehaviour {
 
 		Admob.Instance().removeBanner("defaultBanner");
 		Admob.Instance().removeNativeBanner("panel");
-		
-		Admob.Instance().removeNativeBanner("panel");
 		once = false;
 		if (PlayerPrefs.GetInt("ADSUNLOCK") != 1 && once == false) 
 		{

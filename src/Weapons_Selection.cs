@@ -70,7 +70,6 @@ public class Weapons_Selection : MonoBehaviour {
 					
 					Selectbuttontext.text = "EQUIP";
 					PlayButton.SetActive(false);
-					PlayButton.SetActive(false);
 					Selectbuttontext.color = Color.green;
 
 			
@@ -1177,7 +1176,7 @@ ButtonSound.Play();
 	/// <summary>
 	/// Starts at 0 and matches no switch case. Start sets it to 1 through DesertEagleFunction.
 	/// </summary>
-	private int weaponsInt = new int();
+	private int weaponsInt;
 
 	public GameObject DeserteageFG,DesertEagleBG,MagnumFG,MagnumBG,AkFG,AKBG,M16FG,M16BG,SVCFG,SVCBG,Shot1FG,Shot1BG,Shot2FG,SHot2BG,SUb1FG,SUB1BG,SUB2FG,SUB2BG,Sniper1BG,Sniper1FG,Sniper2BG,Sniper2FG;
 	public Text DescriptionText, MoneyText, PriceText,Selectbuttontext;
