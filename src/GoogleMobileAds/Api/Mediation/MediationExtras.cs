@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 
-using GoogleMobileAds.Api;
-using GoogleMobileAds.Api.Mediation;
-
 namespace GoogleMobileAds.Api.Mediation
 {
     /// <summary>
@@ -11,12 +8,12 @@ namespace GoogleMobileAds.Api.Mediation
     /// </summary>
     public abstract class MediationExtras
     {
-        public System.Collections.Generic.Dictionary<string, string> Extras { get; protected set; }
+        public Dictionary<string, string> Extras { get; protected set; }
 
         public MediationExtras()
         {
             // Extras starts empty rather than null. Only subclasses can replace it.
-            this.Extras = new System.Collections.Generic.Dictionary<string, string>();
+            this.Extras = new Dictionary<string, string>();
         }
 
         /// <summary>
